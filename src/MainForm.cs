@@ -22,7 +22,7 @@ namespace RTSPult
 	public partial class MainForm : Form
 	{
 		
-		private const string progSettingsFile = "Settings\\settings.json";
+		private static readonly string progSettingsFile = Path.Combine("Settings", "settings.json");
 
 		//Структура "Настройки"
 		private ProgramSettings progSettings;

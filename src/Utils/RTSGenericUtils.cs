@@ -4,13 +4,13 @@ using System.Windows.Forms;
 
 namespace RTSPult.Utils
 {
-    class RTSGenericUtils
+    static class RTSGenericUtils
     {        
         /// <summary>
         /// Accepts only four dot-separated decimal parts in 0-255. The length comparison rejects
         /// leading zeros, signs and spaces such as "01" or "+1".
         /// </summary>
-        public static bool IsIPv4(string value)
+        public static bool IsIPv4(this string value)
         {
             string[] parts = value.Split('.');
             if (parts.Length != 4)
