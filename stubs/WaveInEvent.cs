@@ -1,0 +1,118 @@
+// Stand-in for NAudio.Wave.WaveInEvent (winmm.dll capture), compiled on non-Windows builds only.
+// Raises DataAvailable on its own thread every BufferMilliseconds with that much of the device's
+// audio (see the WaveIn stand-in), looped and converted to WaveFormat; device -1 gives silence.
+using System;
+using System.Diagnostics;
+using System.Threading;
+
+namespace NAudio.Wave
+{
+    public class WaveInEvent : IDisposable
+    {
+        private Thread thread;
+        private volatile bool recording;
+
+        public WaveInEvent()
+        {
+            DeviceNumber = -1;
+            BufferMilliseconds = 100;
+            WaveFormat = new WaveFormat(8000, 16, 1);
+        }
+
+        public event EventHandler<WaveInEventArgs> DataAvailable;
+
+        public int DeviceNumber { get; set; }
+
+        public int BufferMilliseconds { get; set; }
+
+        public WaveFormat WaveFormat { get; set; }
+
+        public void StartRecording()
+        {
+            if (recording)
+            {
+                throw new InvalidOperationException("Already recording");
+            }
+            string file = WaveIn.DeviceFile(DeviceNumber);
+            WaveFileReader reader = file != null ? new WaveFileReader(file) : null;
+            recording = true;
+            thread = new Thread(() => Record(reader)) { IsBackground = true };
+            thread.Start();
+        }
+
+        private void Record(WaveFileReader reader)
+        {
+            IWaveProvider device = reader != null ? new WaveFormatConversionProvider(WaveFormat, reader) : null;
+            int bytes = WaveFormat.ConvertLatencyToByteSize(BufferMilliseconds);
+            Stopwatch clock = Stopwatch.StartNew();
+            try
+            {
+                for (long block = 1; recording; block++)
+                {
+                    byte[] buffer = new byte[bytes];
+                    if (device != null)
+                    {
+                        Fill(device, reader, buffer);
+                    }
+                    var handler = DataAvailable;
+                    if (handler != null)
+                    {
+                        handler(this, new WaveInEventArgs(buffer, bytes));
+                    }
+                    long wait = block * BufferMilliseconds - clock.ElapsedMilliseconds;
+                    if (wait > 0)
+                    {
+                        Thread.Sleep((int)wait);
+                    }
+                }
+            }
+            finally
+            {
+                if (reader != null)
+                {
+                    reader.Dispose();
+                }
+            }
+        }
+
+        // Reads the whole buffer, starting the device's file again at its end.
+        private static void Fill(IWaveProvider device, WaveStream file, byte[] buffer)
+        {
+            int filled = 0;
+            bool rewound = false;
+            while (filled < buffer.Length)
+            {
+                int read = device.Read(buffer, filled, buffer.Length - filled);
+                if (read == 0)
+                {
+                    if (rewound)
+                    {
+                        return;
+                    }
+                    file.Position = 0;
+                    rewound = true;
+                }
+                else
+                {
+                    rewound = false;
+                }
+                filled += read;
+            }
+        }
+
+        public void StopRecording()
+        {
+            recording = false;
+            if (thread != null && thread != Thread.CurrentThread)
+            {
+                thread.Join();
+            }
+            thread = null;
+        }
+
+        public void Dispose()
+        {
+            StopRecording();
+        }
+    }
+}
