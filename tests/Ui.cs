@@ -255,6 +255,7 @@ namespace RTSPult.Tests
             int idle = 0;
             armed.Tick += (s, e) =>
             {
+                handled.RemoveWhere(f => !f.Visible);
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !handled.Contains(f));
                 if (dialog == null)
                 {
