@@ -29,6 +29,8 @@ namespace RTSPult.Tests
                 File.Copy(file, target);
             }
             Environment.CurrentDirectory = Dir;
+            // Mono's file dialogs start in the desktop folder and refuse to open without it.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
         }
 
         public string Dir { get; private set; }
@@ -255,7 +257,6 @@ namespace RTSPult.Tests
             int idle = 0;
             armed.Tick += (s, e) =>
             {
-                handled.RemoveWhere(f => !f.Visible);
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !handled.Contains(f));
                 if (dialog == null)
                 {
@@ -272,6 +273,7 @@ namespace RTSPult.Tests
                 }
                 armed.Dispose();
                 handled.Add(dialog);
+                dialog.VisibleChanged += (o, a) => handled.Remove(dialog);
                 Action<Form> step = steps[next++].Value;
                 Arm();
                 try
