@@ -115,43 +115,51 @@ namespace NAudio.Wave.Compression
             return frames;
         }
 
+        // Decodes the whole frames of the source buffer one at a time; a partial frame at its end
+        // is left for the next call.
         private byte[] Decode(int bytesToConvert, out int sourceBytesConverted)
         {
-            sourceBytesConverted = bytesToConvert;
+            MemoryStream input = new MemoryStream(SourceBuffer, 0, bytesToConvert);
             MemoryStream output = new MemoryStream();
-            if (bytesToConvert == 0)
+            sourceBytesConverted = 0;
+            try
             {
-                return output.ToArray();
+                for (Mp3Frame frame; (frame = Mp3Frame.LoadFromStream(input)) != null; sourceBytesConverted = (int)input.Position)
+                {
+                    DecodeFrame(frame.RawData, output);
+                }
+                sourceBytesConverted = bytesToConvert;
             }
+            catch (EndOfStreamException)
+            {
+            }
+            return output.ToArray();
+        }
 
-            byte[] mp3 = new byte[bytesToConvert];
-            Array.Copy(SourceBuffer, mp3, bytesToConvert);
+        private void DecodeFrame(byte[] mp3, MemoryStream output)
+        {
             short[] left = new short[SamplesPerFrame];
             short[] right = new short[SamplesPerFrame];
-            byte[] frame = new byte[SamplesPerFrame * destFormat.BlockAlign];
-            // The first call takes the data; further calls with no data give the frames it holds.
+            byte[] pcm = new byte[SamplesPerFrame * destFormat.BlockAlign];
+            // The call that takes a frame may give the samples of an earlier one; calls with no
+            // data give what the decoder holds. A frame that cannot be decoded gives nothing.
             int samples = hip_decode1(handle, mp3, (IntPtr)mp3.Length, left, right);
             while (samples > 0)
             {
                 for (int i = 0; i < samples; i++)
                 {
-                    frame[i * destFormat.BlockAlign] = (byte)left[i];
-                    frame[i * destFormat.BlockAlign + 1] = (byte)(left[i] >> 8);
+                    pcm[i * destFormat.BlockAlign] = (byte)left[i];
+                    pcm[i * destFormat.BlockAlign + 1] = (byte)(left[i] >> 8);
                     if (destFormat.Channels == 2)
                     {
                         short r = sourceFormat.Channels == 2 ? right[i] : left[i];
-                        frame[i * 4 + 2] = (byte)r;
-                        frame[i * 4 + 3] = (byte)(r >> 8);
+                        pcm[i * 4 + 2] = (byte)r;
+                        pcm[i * 4 + 3] = (byte)(r >> 8);
                     }
                 }
-                output.Write(frame, 0, samples * destFormat.BlockAlign);
+                output.Write(pcm, 0, samples * destFormat.BlockAlign);
                 samples = hip_decode1(handle, new byte[0], IntPtr.Zero, left, right);
             }
-            if (samples < 0)
-            {
-                throw new InvalidDataException("MP3 decoding error");
-            }
-            return output.ToArray();
         }
 
         private static bool IsPcm16(WaveFormat format)

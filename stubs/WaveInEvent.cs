@@ -47,22 +47,23 @@ namespace NAudio.Wave
             Stopwatch clock = Stopwatch.StartNew();
             try
             {
+                // Each buffer is handed on once its time has passed, as a device fills it.
                 for (long block = 1; recording; block++)
                 {
+                    long wait = block * BufferMilliseconds - clock.ElapsedMilliseconds;
+                    if (wait > 0)
+                    {
+                        Thread.Sleep((int)wait);
+                    }
                     byte[] buffer = new byte[bytes];
                     if (device != null)
                     {
                         Fill(device, reader, buffer);
                     }
                     var handler = DataAvailable;
-                    if (handler != null)
+                    if (recording && handler != null)
                     {
                         handler(this, new WaveInEventArgs(buffer, bytes));
-                    }
-                    long wait = block * BufferMilliseconds - clock.ElapsedMilliseconds;
-                    if (wait > 0)
-                    {
-                        Thread.Sleep((int)wait);
                     }
                 }
             }
