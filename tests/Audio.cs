@@ -14,16 +14,16 @@ namespace RTSPult.Tests
             return (INetworkChatCodec)Activator.CreateInstance(typeof(MainForm).Assembly.GetType("RTSPult.Custom.MP3ChatCodec"));
         }
 
-        /// <summary>44.1 kHz 16-bit PCM with a sine of the given frequency (0 for silence) in every channel.</summary>
-        public static byte[] Sine(double seconds, double frequency, int channels)
+        /// <summary>44.1 kHz 16-bit PCM, a channel for each frequency, with a sine of it (0 for silence).</summary>
+        public static byte[] Sine(double seconds, params double[] frequencies)
         {
-            int samples = (int)(seconds * 44100);
+            int samples = (int)(seconds * 44100), channels = frequencies.Length;
             byte[] pcm = new byte[samples * channels * 2];
             for (int i = 0; i < samples; i++)
             {
-                short value = (short)(16000 * Math.Sin(2 * Math.PI * frequency * i / 44100));
                 for (int c = 0; c < channels; c++)
                 {
+                    short value = (short)(16000 * Math.Sin(2 * Math.PI * frequencies[c] * i / 44100));
                     pcm[(i * channels + c) * 2] = (byte)value;
                     pcm[(i * channels + c) * 2 + 1] = (byte)(value >> 8);
                 }
@@ -31,11 +31,11 @@ namespace RTSPult.Tests
             return pcm;
         }
 
-        public static string Wav(string path, double seconds, double frequency, int channels)
+        public static string Wav(string path, double seconds, params double[] frequencies)
         {
-            using (var writer = new WaveFileWriter(path, new WaveFormat(44100, 16, channels)))
+            using (var writer = new WaveFileWriter(path, new WaveFormat(44100, 16, frequencies.Length)))
             {
-                byte[] pcm = Sine(seconds, frequency, channels);
+                byte[] pcm = Sine(seconds, frequencies);
                 writer.Write(pcm, 0, pcm.Length);
             }
             return path;
@@ -46,7 +46,7 @@ namespace RTSPult.Tests
             using (INetworkChatCodec codec = Codec())
             using (var file = File.Create(path))
             {
-                byte[] pcm = Sine(seconds, frequency, 2);
+                byte[] pcm = Sine(seconds, frequency, frequency);
                 for (int offset = 0; offset < pcm.Length; offset += 8820)
                 {
                     byte[] mp3 = codec.Encode(pcm, offset, Math.Min(8820, pcm.Length - offset));
@@ -67,17 +67,27 @@ namespace RTSPult.Tests
             return samples;
         }
 
-        /// <summary>Amplitude of one frequency in the samples (Goertzel), about 0.5 for a sine of 16000.</summary>
+        /// <summary>
+        /// Mean amplitude of one frequency over 50 ms blocks (Goertzel), about 0.5 for a steady
+        /// sine of 16000; blocks keep tone bursts of unrelated phases from cancelling.
+        /// </summary>
         public static double Level(double[] samples, double frequency)
         {
-            double k = 2 * Math.Cos(2 * Math.PI * frequency / 44100), s1 = 0, s2 = 0;
-            foreach (double x in samples)
+            const int block = 2205;
+            double k = 2 * Math.Cos(2 * Math.PI * frequency / 44100), sum = 0;
+            int blocks = samples.Length / block;
+            for (int b = 0; b < blocks; b++)
             {
-                double s0 = x + k * s1 - s2;
-                s2 = s1;
-                s1 = s0;
+                double s1 = 0, s2 = 0;
+                for (int i = b * block; i < (b + 1) * block; i++)
+                {
+                    double s0 = samples[i] + k * s1 - s2;
+                    s2 = s1;
+                    s1 = s0;
+                }
+                sum += 2 * Math.Sqrt(Math.Max(0, s1 * s1 + s2 * s2 - k * s1 * s2)) / block;
             }
-            return 2 * Math.Sqrt(Math.Max(0, s1 * s1 + s2 * s2 - k * s1 * s2)) / samples.Length;
+            return sum / blocks;
         }
 
         public static double Peak(double[] samples)

@@ -15,7 +15,7 @@ namespace RTSPult.Tests
         {
             using (var ws = new Workspace())
             {
-                Workspace.LayOutWaveInDevices(Audio.Wav(ws.PathOf("Линия.wav"), 0.1, 440, 2), Audio.Wav(ws.PathOf("Микрофон.wav"), 0.1, 440, 1));
+                Workspace.LayOutWaveInDevices(Audio.Wav(ws.PathOf("Линия.wav"), 0.1, 440, 440), Audio.Wav(ws.PathOf("Микрофон.wav"), 0.1, 440));
                 MainForm main = ws.Start();
 
                 Dialogs.Answer<SoundSettingsForm>(s =>
@@ -63,7 +63,7 @@ namespace RTSPult.Tests
         {
             using (var ws = new Workspace())
             {
-                string wav = Audio.Wav(ws.PathOf("tone.wav"), 3.2, 440, 2);
+                string wav = Audio.Wav(ws.PathOf("tone.wav"), 3.2, 440, 440);
                 string mp3 = Audio.Mp3(ws.PathOf("music.mp3"), 65.5, 440);
                 MainForm main = ws.Start();
                 var readers = Ui.Get<Dictionary<string, MediaFileReader>>(main, "mfrDict");
