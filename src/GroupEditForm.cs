@@ -197,10 +197,10 @@ namespace RTSPult
             }
             else
             {
-                // Duplicate names are checked only for a new group; when editing, the name may be
-                // changed to one that already exists. Owner must be a MainForm or this cast
+                // The name of another group is refused, for a new group and when editing; an
+                // edited group may keep its own name. Owner must be a MainForm or this cast
                 // throws.
-                if (NewValue && ((MainForm)Owner).GroupExists(groupDescTextBox.Text))
+                if ((NewValue || groupDescTextBox.Text != GroupDescription) && ((MainForm)Owner).GroupExists(groupDescTextBox.Text))
                 {
                     valid = false;
                     labelGroupRtsEditDescError.Text = "Такая группа уже есть";

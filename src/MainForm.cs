@@ -376,10 +376,9 @@ namespace RTSPult
 			try
 			{
 				//calculate timestamp
-				rtpPacket.Timestamp = Convert.ToUInt32(TimeStamp); 
 				// Each packet advances the timestamp by a fixed 2351 ticks, whatever the frame
-				// length. The counter is a long, so Convert.ToUInt32 throws once it passes
-				// uint.MaxValue; the catch then resets it to 0, and that packet keeps timestamp 0.
+				// length. RTP timestamps wrap modulo 2^32, so the long counter is cut to 32 bits.
+				rtpPacket.Timestamp = unchecked((uint)TimeStamp); 
 				TimeStamp += 2351; 
 			}
 			catch (Exception)
@@ -407,9 +406,9 @@ namespace RTSPult
 			try
 			{
 				//calculate timestamp
-				rtpPacket.Timestamp = Convert.ToUInt32(TimeStamp23); 
-				// Same fixed step and overflow reset as the first stream, applied to the second
-				// stream's timestamp.
+				// Same fixed step and wrap as the first stream, applied to the second stream's
+				// timestamp.
+				rtpPacket.Timestamp = unchecked((uint)TimeStamp23); 
 				TimeStamp23 += 2351; 
 			}
 			catch (Exception)
@@ -847,11 +846,10 @@ namespace RTSPult
 					int rtsCount = f.RtsOks.Count;
 					int rtsOkCount = f.RtsOks.Count(rts => rts.Checked);  
 					activeRow.Cells[dgvcGroupStatus.Name].Value = String.Format("{0}/{1}", rtsOkCount, rtsCount);
-					// The entry is re-keyed under the edited description and re-created with
-					// Checked = true, whatever the row's checkbox shows. Add throws if the new
-					// name belongs to another group.
+					// The entry is re-keyed under the edited description and keeps the state of its
+					// row; the editor refuses the name of another group.
 					rtsGroups.Remove(groupName);
-					rtsGroups.Add(f.GroupDescription, new RtsOkGroup {Checked = true, Description = f.GroupDescription, RtsOks = f.RtsOks});
+					rtsGroups.Add(f.GroupDescription, new RtsOkGroup {Checked = Convert.ToBoolean(activeRow.Cells[dgvcEnabled.Name].Value), Description = f.GroupDescription, RtsOks = f.RtsOks});
 					//обновляем список рассылки Rtp Пакетов
 					if (connected) {
 						PopulateRtpEndpoints();
@@ -895,7 +893,7 @@ namespace RTSPult
 					int rtsOkCount = f.RtsOks.Count(rts => rts.Checked);  
 					activeRow.Cells[dgvcGroupStatus.Name].Value = String.Format("{0}/{1}", rtsOkCount, rtsCount);
 					rtsGroups.Remove(groupName);
-					rtsGroups.Add(f.GroupDescription, new RtsOkGroup {Checked = true, Description = f.GroupDescription, RtsOks = f.RtsOks});
+					rtsGroups.Add(f.GroupDescription, new RtsOkGroup {Checked = Convert.ToBoolean(activeRow.Cells[dgvcEnabled.Name].Value), Description = f.GroupDescription, RtsOks = f.RtsOks});
 					//обновляем список рассылки Rtp Пакетов
 					if (connected) {
 						PopulateRtpEndpoints();
@@ -1157,11 +1155,13 @@ namespace RTSPult
 				if (!row.IsNewRow) {
 					string fileName = Convert.ToString(row.Cells[dgvcFullFileName.Name].Value);
 					fileDataGridView.Rows.Remove(row);
-					// The reader is disposed while other rows with the same path may still refer
-					// to it.
-					mfrDict[fileName].Dispose();
-					mfrDict[fileName] = null;
-					mfrDict.Remove(fileName);
+					// The reader is shared by the rows of one path: it is disposed with the last
+					// of them.
+					if (!fileDataGridView.Rows.Cast<DataGridViewRow>().Any(r => fileName.Equals(r.Cells[dgvcFullFileName.Name].Value))) {
+						mfrDict[fileName].Dispose();
+						mfrDict[fileName] = null;
+						mfrDict.Remove(fileName);
+					}
 				}
 			}
 		}
@@ -1338,10 +1338,12 @@ namespace RTSPult
 				selectedCodec.Dispose(); selectedCodec = null;
 				selectedCodec23.Dispose(); selectedCodec23 = null;
 				
-				// A new source id and sequence start mark the next session as a new RTP stream.
-				// Only the first stream's identifiers are renewed here.
+				// A new source id and sequence start mark the next session as a new RTP stream,
+				// for both streams.
 				SourceId = (uint)rand.Next();
 				SequenceNumber = RTSGenericUtils.RandUInt16(rand);
+				SourceId23 = (uint)rand.Next();
+				SequenceNumber23 = RTSGenericUtils.RandUInt16(rand);
 
 				//
 				//Reset readers poistion

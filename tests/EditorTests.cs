@@ -226,5 +226,36 @@ namespace RTSPult.Tests
                 }).Run(() => Ui.Click(main, "aboutToolStripMenuItem"));
             }
         }
+
+        [Fact]
+        public void EditingAGroupKeepsItsRowStateAndRefusesAnotherGroupsName()
+        {
+            using (var ws = new Workspace())
+            {
+                Data.WriteGroups(ws.PathOf("rtsgroups.json"), Data.Group("А", true), Data.Group("Б", false, Data.Station("1", "127.0.0.2", "")));
+                MainForm main = ws.Start();
+                var groups = Ui.Get<System.Collections.Generic.Dictionary<string, RtsOkGroup>>(main, "rtsGroups");
+
+                Ui.Select(main, "groupDataGridView", 1);
+                Dialogs.Answer<GroupEditForm>(g =>
+                {
+                    Ui.Type(g, "groupDescTextBox", "А");
+                    Ui.Click(g, "okButton");
+                    Assert.Equal("Такая группа уже есть", Ui.Get<Label>(g, "labelGroupRtsEditDescError").Text);
+                    Assert.True(g.Visible);
+                    Ui.Type(g, "groupDescTextBox", "Б");
+                    Ui.Click(g, "okButton");
+                }).Run(() => Ui.Click(main, "editGroupToolStripButton"));
+                Assert.False(groups["Б"].Checked);
+
+                Dialogs.Answer<GroupEditForm>(g =>
+                {
+                    Ui.Type(g, "groupDescTextBox", "В");
+                    Ui.Click(g, "okButton");
+                }).Run(() => Ui.CellClick(main, "groupDataGridView_CellDoubleClick", 1, 1));
+                Assert.False(groups["В"].Checked);
+                Assert.Equal(new[] { "А True", "В False" }, groups.Values.Select(g => g.Description + " " + g.Checked));
+            }
+        }
     }
 }

@@ -221,5 +221,34 @@ namespace RTSPult.Tests
                 Assert.NotEmpty(station.Take());
             }
         }
+
+        [Fact]
+        public void RtpTimestampsWrapAndBothStreamsStartAnewOnAirAgain()
+        {
+            using (var ws = new Workspace())
+            using (var first = new Station("127.0.0.2"))
+            using (var second = new Station("127.0.0.4"))
+            {
+                Data.WriteGroups(ws.PathOf("rtsgroups.json"), Data.Group("А", true, Data.Station("1", "127.0.0.2", "127.0.0.4")));
+                MainForm main = ws.Start();
+                foreach (string stream in new[] { "", "23" })
+                {
+                    Ui.Set(main, "TimeStamp" + stream, (long)uint.MaxValue - 2000);
+                    var stamps = Enumerable.Range(0, 3).Select(i => ((RTPPacket)Ui.Call(main, "ToRTPPacket" + stream, new byte[4])).Timestamp);
+                    Assert.Equal(new uint[] { uint.MaxValue - 2000, 350, 2701 }, stamps);
+                }
+
+                Ui.Click(main, "modeRunToolStripMenuItem");
+                Station.Wait(400);
+                Ui.Click(main, "modeEditorToolStripMenuItem");
+                List<byte[]> before = first.Take(), before23 = second.Take();
+                Ui.Click(main, "modeRunToolStripMenuItem");
+                Station.Wait(400);
+                List<byte[]> after = first.Take(), after23 = second.Take();
+                Assert.NotEqual(Station.Ssrc(before.Last()), Station.Ssrc(after[0]));
+                Assert.NotEqual(Station.Ssrc(before23.Last()), Station.Ssrc(after23[0]));
+                Assert.NotEqual((ushort)(Station.Sequence(before23.Last()) + 1), Station.Sequence(after23[0]));
+            }
+        }
     }
 }

@@ -105,5 +105,32 @@ namespace RTSPult.Tests
         {
             return Ui.Column(main, "fileDataGridView", 0).Zip(Ui.Column(main, "fileDataGridView", 1), (name, time) => name + " " + time);
         }
+
+        [Fact]
+        public void DeletingOneOfTwoRowsOfAFileKeepsItsReaderForTheOther()
+        {
+            using (var ws = new Workspace())
+            {
+                string wav = Audio.Wav(ws.PathOf("tone.wav"), 0.5, 440);
+                MainForm main = ws.Start();
+                var readers = Ui.Get<Dictionary<string, MediaFileReader>>(main, "mfrDict");
+                Dialogs.File(wav).ThenFile(wav).Run(() =>
+                {
+                    Ui.Click(main, "addFileToolStripButton");
+                    Ui.Click(main, "addFileToolStripButton");
+                });
+                MediaFileReader reader = readers[wav];
+
+                Ui.Select(main, "fileDataGridView", 0);
+                Ui.Click(main, "delFileToolStripButton");
+                Assert.Same(reader, readers[wav]);
+                Assert.NotNull(Ui.Get<object>(reader, "mfr"));
+
+                Ui.Select(main, "fileDataGridView", 0);
+                Ui.Click(main, "delFileToolStripButton");
+                Assert.False(readers.ContainsKey(wav));
+                Assert.Null(Ui.Get<object>(reader, "mfr"));
+            }
+        }
     }
 }
