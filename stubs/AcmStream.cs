@@ -97,21 +97,12 @@ namespace NAudio.Wave.Compression
         // Gives the leading complete frames of pending, keeping a trailing partial frame.
         private byte[] TakeWholeFrames()
         {
-            MemoryStream stream = new MemoryStream(pending.ToArray());
-            long complete = 0;
-            try
-            {
-                while (Mp3Frame.LoadFromStream(stream) != null)
-                {
-                    complete = stream.Position;
-                }
-            }
-            catch (EndOfStreamException)
-            {
-            }
-            byte[] frames = new byte[complete];
-            pending.CopyTo(0, frames, 0, (int)complete);
-            pending.RemoveRange(0, (int)complete);
+            byte[] data = pending.ToArray();
+            int span;
+            WholeFrames(data, data.Length, out span);
+            byte[] frames = new byte[span];
+            Array.Copy(data, frames, span);
+            pending.RemoveRange(0, span);
             return frames;
         }
 
@@ -119,21 +110,32 @@ namespace NAudio.Wave.Compression
         // is left for the next call.
         private byte[] Decode(int bytesToConvert, out int sourceBytesConverted)
         {
-            MemoryStream input = new MemoryStream(SourceBuffer, 0, bytesToConvert);
             MemoryStream output = new MemoryStream();
-            sourceBytesConverted = 0;
+            foreach (Mp3Frame frame in WholeFrames(SourceBuffer, bytesToConvert, out sourceBytesConverted))
+            {
+                DecodeFrame(frame.RawData, output);
+            }
+            return output.ToArray();
+        }
+
+        // The whole MP3 frames at the start of the data, and the bytes they span; a partial frame
+        // after them is left out.
+        private static List<Mp3Frame> WholeFrames(byte[] data, int length, out int span)
+        {
+            MemoryStream stream = new MemoryStream(data, 0, length);
+            List<Mp3Frame> frames = new List<Mp3Frame>();
+            span = 0;
             try
             {
-                for (Mp3Frame frame; (frame = Mp3Frame.LoadFromStream(input)) != null; sourceBytesConverted = (int)input.Position)
+                for (Mp3Frame frame; (frame = Mp3Frame.LoadFromStream(stream)) != null; span = (int)stream.Position)
                 {
-                    DecodeFrame(frame.RawData, output);
+                    frames.Add(frame);
                 }
-                sourceBytesConverted = bytesToConvert;
             }
             catch (EndOfStreamException)
             {
             }
-            return output.ToArray();
+            return frames;
         }
 
         private void DecodeFrame(byte[] mp3, MemoryStream output)
