@@ -1156,8 +1156,8 @@ namespace RTSPult
 					string fileName = Convert.ToString(row.Cells[dgvcFullFileName.Name].Value);
 					fileDataGridView.Rows.Remove(row);
 					// The reader is shared by the rows of one path: it is disposed with the last
-					// of them.
-					if (!fileDataGridView.Rows.Cast<DataGridViewRow>().Any(r => fileName.Equals(r.Cells[dgvcFullFileName.Name].Value))) {
+					// of them. The one playing (currentMfr) is kept, in mfrDict too, and plays on.
+					if ((mfrDict[fileName] != currentMfr) && !fileDataGridView.Rows.Cast<DataGridViewRow>().Any(r => fileName.Equals(r.Cells[dgvcFullFileName.Name].Value))) {
 						mfrDict[fileName].Dispose();
 						mfrDict[fileName] = null;
 						mfrDict.Remove(fileName);

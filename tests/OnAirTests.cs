@@ -136,6 +136,26 @@ namespace RTSPult.Tests
         }
 
         [Fact]
+        public void DeletingTheRowOfThePlayingFileLetsItPlayOn()
+        {
+            using (var ws = new Workspace())
+            using (var station = new Station("127.0.0.2"))
+            {
+                Data.WriteGroups(ws.PathOf("rtsgroups.json"), Data.Group("А", true, Data.Station("1", "127.0.0.2", "")));
+                Data.WritePlaylist(ws.PathOf("playlist.json"), Audio.Wav(ws.PathOf("a.wav"), 3, 1000));
+                MainForm main = ws.Start();
+                Ui.Click(main, "modeRunToolStripMenuItem");
+                Ui.Select(main, "fileDataGridView", 0);
+                Ui.Click(main, "playFileToolStripButton");
+                Station.Wait(300);
+
+                Ui.Click(main, "delFileToolStripButton");
+                Assert.Empty(Ui.Column(main, "fileDataGridView", 0));
+                Carries(Listen(station, 500), 1, 1000, 0.2);
+            }
+        }
+
+        [Fact]
         public void MicrophoneAndLineInputSendTheirRightChannelIntoTheProgrammes()
         {
             using (var ws = new Workspace())
