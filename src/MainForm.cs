@@ -491,11 +491,13 @@ namespace RTSPult
 		
 		//Заполнение структур IP адресов и портов через которые надо слать RTP пакеты
 		private void PopulateRtpEndpoints() {
-			// Rebuilt from scratch on every call. Every selected station in a checked group
-			// contributes port 5555 on its main address and, if set, on its second address. A
-			// station whose main address already appears in another group is added only once.
-			rtpEndpoints.Clear();
-			rtpEndpoints23.Clear();
+			// Rebuilt from scratch on every call, into new lists that then replace the old ones, so
+			// the capture thread never enumerates a list that is being rebuilt. Every selected
+			// station in a checked group contributes port 5555 on its main address and, if set, on
+			// its second address. A station whose main address already appears in another group is
+			// added only once.
+			List<IPEndPoint> endpoints = new List<IPEndPoint>();
+			List<IPEndPoint> endpoints23 = new List<IPEndPoint>();
 			activeRtsIPs.Clear();
 			foreach (RtsOkGroup g in rtsGroups.Values) {
 				if (g.Checked) {
@@ -504,15 +506,17 @@ namespace RTSPult
 							if (!activeRtsIPs.Contains(rts.IPAddress)) {
 								activeRtsIPs.Add(rts.IPAddress);
 								// IPAddress.Parse throws on a malformed address in the group file.
-								rtpEndpoints.Add(new IPEndPoint(IPAddress.Parse(rts.IPAddress), 5555));
+								endpoints.Add(new IPEndPoint(IPAddress.Parse(rts.IPAddress), 5555));
 								if (!String.IsNullOrEmpty(rts.IPAddress23)) {
-									rtpEndpoints23.Add(new IPEndPoint(IPAddress.Parse(rts.IPAddress23), 5555));
+									endpoints23.Add(new IPEndPoint(IPAddress.Parse(rts.IPAddress23), 5555));
 								}
 							}
 						}
 					}
 				}
 			}
+			rtpEndpoints = endpoints;
+			rtpEndpoints23 = endpoints23;
 		}
 		
 		private void Connect()

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -87,6 +88,19 @@ namespace RTSPult.Tests
                 Carries(alarm, 0, R1);
                 Carries(alarm, 0, R2);
                 Lacks(alarm, 0, E1);
+
+                // The operator switches group Б on and off while the capture thread sends.
+                for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; )
+                {
+                    Ui.CellClick(main, "groupDataGridView_CellClick", 1, 0);
+                    Ui.CellClick(main, "groupDataGridView_CellClick", 1, 0);
+                }
+                Station.Wait(200);
+                s2.Take();
+                s6.Take();
+                Station.Wait(300);
+                Assert.NotEmpty(s2.Take());
+                Assert.Empty(s6.Take());
             }
         }
 
