@@ -1012,10 +1012,12 @@ namespace RTSPult
 		
 		void playFileToolStripButton_Click(object sender, EventArgs e)
 		{		
-			playFileToolStripButton.Checked = !playFileToolStripButton.Checked;
 			pauseFileToolStripButton.Checked = false;
+			// Unchecking the microphone or line input unchecks Play in their handlers, so Play is
+			// toggled after them.
 			micCheckBox.Checked = false;
 			lineInCheckBox.Checked = false;
+			playFileToolStripButton.Checked = !playFileToolStripButton.Checked;
 			//инициализируем файл для проигрывания
 
 			if ((streamingMode == StreamingMode.Idle) && (fileDataGridView.RowCount > 0)) {

@@ -180,17 +180,24 @@ namespace RTSPult.Tests
                 File.WriteAllText(ws.PathOf("Settings/settings.json"), "{\"GroupListFile\":\"rtsgroups.json\",\"PlaylistFile\":\"playlist.json\","
                     + "\"MicWaveInDevice\":{\"Checked\":true,\"DeviceNumber\":0},\"LineInWaveInDevice\":{\"Checked\":true,\"DeviceNumber\":1}}");
                 Data.WriteGroups(ws.PathOf("rtsgroups.json"), Data.Group("А", true, Data.Station("1", "127.0.0.2", "127.0.0.4")));
+                Data.WritePlaylist(ws.PathOf("playlist.json"), Audio.Wav(ws.PathOf("c.wav"), 3, 1500));
                 MainForm main = ws.Start();
+                var play = Ui.Get<ToolStripButton>(main, "playFileToolStripButton");
                 Ui.Click(main, "modeRunToolStripMenuItem");
                 Ui.Click(main, "playFileToolStripButton");
 
                 Ui.Click(main, "micCheckBox");
-                Assert.False(Ui.Get<ToolStripButton>(main, "playFileToolStripButton").Checked);
+                Assert.False(play.Checked);
                 byte[] mic = Listen(first, 500), mic23 = Listen(second, 500);
                 Carries(mic, 1, 1000, 0.3);
                 Lacks(mic, 1, 300);
                 Carries(mic23, 0, 1000, 0.3);
                 Carries(mic23, 1, 1000, 0.3);
+
+                Ui.Click(main, "playFileToolStripButton");
+                Assert.True(play.Checked);
+                Assert.False(Ui.Get<CheckBox>(main, "micCheckBox").Checked);
+                Carries(Listen(first, 500), 1, 1500, 0.2);
 
                 Ui.Click(main, "lineInCheckBox");
                 Assert.False(Ui.Get<CheckBox>(main, "micCheckBox").Checked);
