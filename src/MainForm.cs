@@ -67,6 +67,9 @@ namespace RTSPult
 		INetworkChatCodec selectedCodec23;
 
 		volatile bool connected, waiting;
+		// Held while the capture and listener threads use the sockets and codecs, and while
+		// Disconnect closes them.
+		readonly object connectionLock = new object();
 		volatile int waitingcount;
 		volatile PultMode pultMode;
 		volatile StreamingMode streamingMode;
@@ -769,39 +772,46 @@ namespace RTSPult
             float MaxAmp = MaxVol / 32767f;
 
             //Формируем выходной поток
-    		byte[] mixedBuffer = selectedCodec.Encode(ArrayChannIn1, 0, ArrayChannIn1.Length);
-    		byte[] mixedBuffer23 = selectedCodec23.Encode(ArrayChannIn2, 0, ArrayChannIn2.Length);
+			// A callback still running when Disconnect closes the sockets and codecs waits for it
+			// here, then sends nothing.
+			lock (connectionLock) {
+				if (!connected) {
+					return;
+				}
+	    		byte[] mixedBuffer = selectedCodec.Encode(ArrayChannIn1, 0, ArrayChannIn1.Length);
+	    		byte[] mixedBuffer23 = selectedCodec23.Encode(ArrayChannIn2, 0, ArrayChannIn2.Length);
 
-    		MemoryStream mp3Stream = new MemoryStream(mixedBuffer);
-    		MemoryStream mp3Stream23 = new MemoryStream(mixedBuffer23);
+	    		MemoryStream mp3Stream = new MemoryStream(mixedBuffer);
+	    		MemoryStream mp3Stream23 = new MemoryStream(mixedBuffer23);
     		
-            //пересылаем по сети на приемники
-			Mp3Frame frame = Mp3Frame.LoadFromStream(mp3Stream);
-			while(frame != null) {
-			    byte[] temp = new byte[frame.FrameLength + 4];
-			    Array.Copy(frame.RawData, 0, temp, 4, frame.FrameLength);
-			    RTPPacket rrr = ToRTPPacket(temp);
-				foreach (IPEndPoint rtpEP in rtpEndpoints) {
-			    	udpSender.Send(rrr.ToBytes(), rrr.ByteLength(), rtpEP);			    		
+	            //пересылаем по сети на приемники
+				Mp3Frame frame = Mp3Frame.LoadFromStream(mp3Stream);
+				while(frame != null) {
+				    byte[] temp = new byte[frame.FrameLength + 4];
+				    Array.Copy(frame.RawData, 0, temp, 4, frame.FrameLength);
+				    RTPPacket rrr = ToRTPPacket(temp);
+					foreach (IPEndPoint rtpEP in rtpEndpoints) {
+				    	udpSender.Send(rrr.ToBytes(), rrr.ByteLength(), rtpEP);			    		
+					}
+					frame = Mp3Frame.LoadFromStream(mp3Stream);
 				}
-				frame = Mp3Frame.LoadFromStream(mp3Stream);
-			}
 			
-			// The programme 2/3 stream uses its own codec instance, sequence counter and
-			// timestamp, so receivers can tell the two streams apart by source id.
-			frame = Mp3Frame.LoadFromStream(mp3Stream23);
-			while(frame != null) {
-			    byte[] temp = new byte[frame.FrameLength + 4];
-			    Array.Copy(frame.RawData, 0, temp, 4, frame.FrameLength);
-			    RTPPacket rrr = ToRTPPacket23(temp);
-				foreach (IPEndPoint rtpEP in rtpEndpoints23) {
-			    	udpSender.Send(rrr.ToBytes(), rrr.ByteLength(), rtpEP);			    		
-				}
+				// The programme 2/3 stream uses its own codec instance, sequence counter and
+				// timestamp, so receivers can tell the two streams apart by source id.
 				frame = Mp3Frame.LoadFromStream(mp3Stream23);
-			}
+				while(frame != null) {
+				    byte[] temp = new byte[frame.FrameLength + 4];
+				    Array.Copy(frame.RawData, 0, temp, 4, frame.FrameLength);
+				    RTPPacket rrr = ToRTPPacket23(temp);
+					foreach (IPEndPoint rtpEP in rtpEndpoints23) {
+				    	udpSender.Send(rrr.ToBytes(), rrr.ByteLength(), rtpEP);			    		
+					}
+					frame = Mp3Frame.LoadFromStream(mp3Stream23);
+				}
 			
-			//оставляем эту строчку, чтобы не проигрывался свой же микрофон
-			udpSender.Send(mixedBuffer, mixedBuffer.Length, epListener);			
+				//оставляем эту строчку, чтобы не проигрывался свой же микрофон
+				udpSender.Send(mixedBuffer, mixedBuffer.Length, epListener);			
+			}
 		}
 		
 		//Переход к следующему файлу плейлиста, либо остановка проигрывания в конце списка
@@ -1334,15 +1344,18 @@ namespace RTSPult
 				defaultWaveIn.DataAvailable -= defaultWaveIn_DataAvailable;
 				defaultWaveIn.StopRecording();
 				waveOut.Stop();
-				udpSender.Close();
-				udpListener.Close();
-				rtpEndpoints.Clear();
-			
-				defaultWaveIn.Dispose(); defaultWaveIn = null;
-				waveOut.Dispose(); waveOut = null;
-			
-				selectedCodec.Dispose(); selectedCodec = null;
-				selectedCodec23.Dispose(); selectedCodec23 = null;
+				// StopRecording does not wait for a callback that is already running; the lock does.
+				lock (connectionLock) {
+					udpSender.Close();
+					udpListener.Close();
+					rtpEndpoints.Clear();
+				
+					defaultWaveIn.Dispose(); defaultWaveIn = null;
+					waveOut.Dispose(); waveOut = null;
+				
+					selectedCodec.Dispose(); selectedCodec = null;
+					selectedCodec23.Dispose(); selectedCodec23 = null;
+				}
 				
 				// A new source id and sequence start mark the next session as a new RTP stream,
 				// for both streams.
@@ -1372,9 +1385,18 @@ namespace RTSPult
 				while (connected)
 				{
 					// Receive blocks until data arrives. Closing udpListener in Disconnect makes
-					// it throw SocketException, and that exception is what ends this loop.
+					// it throw SocketException, and that exception is what ends this loop; data
+					// taken just before is not decoded once Disconnect has run.
 					byte[] b = udpListener.Receive(ref endpoint);
-					byte[] outputBuffer = lstate.Codec.Decode(b, 0, b.Length);
+					byte[] outputBuffer;
+					lock (connectionLock)
+					{
+						if (!connected)
+						{
+							break;
+						}
+						outputBuffer = lstate.Codec.Decode(b, 0, b.Length);
+					}
 					
 					byte[] l = new byte[outputBuffer.Length]; 
 

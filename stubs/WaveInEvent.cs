@@ -9,7 +9,6 @@ namespace NAudio.Wave
 {
     public class WaveInEvent : IDisposable
     {
-        private Thread thread;
         private volatile bool recording;
 
         public WaveInEvent()
@@ -36,8 +35,7 @@ namespace NAudio.Wave
             string file = WaveIn.DeviceFile(DeviceNumber);
             WaveFileReader reader = file != null ? new WaveFileReader(file) : null;
             recording = true;
-            thread = new Thread(() => Record(reader)) { IsBackground = true };
-            thread.Start();
+            new Thread(() => Record(reader)) { IsBackground = true }.Start();
         }
 
         private void Record(WaveFileReader reader)
@@ -101,14 +99,11 @@ namespace NAudio.Wave
             }
         }
 
+        // Returns at once, as the device's does: a buffer already being handed on finishes on the
+        // capture thread.
         public void StopRecording()
         {
             recording = false;
-            if (thread != null && thread != Thread.CurrentThread)
-            {
-                thread.Join();
-            }
-            thread = null;
         }
 
         public void Dispose()
