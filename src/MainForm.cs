@@ -700,11 +700,11 @@ namespace RTSPult
 						currentMfr.Volume = GetCurrentFileVolume();
 
 
-						// A short read ends the current file and moves to the next one; the rest
-						// of this block stays silent instead of carrying the start of the next
-						// file.
+						// A short read ends the current file and moves to the next one, on the UI
+						// thread, whose controls PlayNextFile changes; the rest of this block stays
+						// silent instead of carrying the start of the next file.
 						if ((currentMfr.Read(playFileBuffer, 0, e.BytesRecorded/2)) < (e.BytesRecorded/2)) {
-							PlayNextFile();
+							Invoke((MethodInvoker)PlayNextFile);
 						} 
 				}
 			} 

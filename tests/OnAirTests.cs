@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using NAudio.Gui;
 using RTSPult.Utils;
@@ -115,6 +116,8 @@ namespace RTSPult.Tests
                 MainForm main = ws.Start();
                 var status = Ui.Get<ToolStripStatusLabel>(main, "fileToolStripStatusLabel");
                 var play = Ui.Get<ToolStripButton>(main, "playFileToolStripButton");
+                int uiThread = Thread.CurrentThread.ManagedThreadId, changedOn = 0;
+                play.CheckedChanged += (s, e) => changedOn = Thread.CurrentThread.ManagedThreadId;
                 Ui.Click(main, "modeRunToolStripMenuItem");
                 Ui.Select(main, "fileDataGridView", 0);
 
@@ -145,6 +148,7 @@ namespace RTSPult.Tests
                 Carries(Listen(station, 300), 1, 2000, 0.03);
                 Station.Wait(1200);
                 Assert.False(play.Checked);
+                Assert.Equal(uiThread, changedOn);
                 Assert.Equal(StreamingMode.Idle, Ui.Get<StreamingMode>(main, "streamingMode"));
             }
         }
