@@ -654,6 +654,10 @@ namespace RTSPult
 		}
 		void modeRunToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			// Already on air: the connection in use stays, with its sockets, devices and codecs.
+			if (connected) {
+				return;
+			}
 			//переключаем в режим пульта
 			UpdatePultMode(PultMode.Pult);
 
