@@ -1,13 +1,15 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using NAudio.Wave;
 using RTSPult.Utils;
 using Xunit;
 
 namespace RTSPult.Tests
 {
-    /// <summary>The jobs that rest on the Windows audio stand-ins: sound settings and the playlist.</summary>
+    /// <summary>The jobs that rest on the Windows audio stand-ins: sound settings and the playlist; and the looping sample provider.</summary>
     public class SoundTests
     {
         [Fact]
@@ -131,6 +133,21 @@ namespace RTSPult.Tests
                 Assert.False(readers.ContainsKey(wav));
                 Assert.Null(Ui.Get<object>(reader, "mfr"));
             }
+        }
+
+        [Fact]
+        public void ALoopShorterThanOneReadRepeatsToFillIt()
+        {
+            byte[] samples = new byte[12];
+            Buffer.BlockCopy(new float[] { 1, 2, 3 }, 0, samples, 0, 12);
+            var source = new RawSourceWaveStream(new MemoryStream(samples), WaveFormat.CreateIeeeFloatWaveFormat(44100, 1));
+            var loop = (ISampleProvider)Activator.CreateInstance(typeof(MainForm).Assembly.GetType("RTSPult.Utils.LoopSampleProvider"), source.ToSampleProvider());
+
+            float[] read = new float[10];
+            Assert.Equal(8, loop.Read(read, 1, 8));
+            Assert.Equal(new float[] { 0, 1, 2, 3, 1, 2, 3, 1, 2, 0 }, read);
+            Assert.Equal(7, loop.Read(read, 0, 7));
+            Assert.Equal(new float[] { 3, 1, 2, 3, 1, 2, 3 }, read.Take(7));
         }
     }
 }

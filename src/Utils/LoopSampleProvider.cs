@@ -102,8 +102,8 @@ namespace RTSPult.Utils
             set
             {                
                 // Out-of-range values, including negatives and the buffer length, reset playback
-                // to the start.
-                if ((value > 0) && (value < circularBuffer.Length))
+                // to the start, as does any value when no audio was loaded.
+                if ((value > 0) && (circularBuffer != null) && (value < circularBuffer.Length))
                 {
                     position = value;
                 }
@@ -125,10 +125,13 @@ namespace RTSPult.Utils
                     position += count;                    
                 }
                 else {
-                    // Copies the tail first, then continues from the start. With length 10,
-                    // position 8 and count 5, it copies 2 then 3 samples and leaves position at 3.
+                    // Copies the tail first, then the whole loop as often as it fits, then
+                    // continues from the start. With length 10, position 8 and count 5, it copies
+                    // 2 then 3 samples and leaves position at 3; with count 25, 2, 10, 10 and 3.
                     var cnt = circularBuffer.Length - position;
                     Array.Copy(circularBuffer, position, buffer, offset, cnt);                    
+                    for (; cnt + circularBuffer.Length <= count; cnt += circularBuffer.Length)
+                        Array.Copy(circularBuffer, 0, buffer, offset + cnt, circularBuffer.Length);
                     Array.Copy(circularBuffer, 0, buffer, offset + cnt, count - cnt);                    
                     position = count - cnt;
                 }
