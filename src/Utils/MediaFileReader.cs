@@ -38,7 +38,9 @@ namespace RTSPult.Utils
             catch (Exception ex)
             {
                 // Any failure while opening or converting surfaces as InvalidOperationException,
-                // with the original exception kept as the inner one.
+                // with the original exception kept as the inner one; the decoder opened by then
+                // is released.
+                Dispose();
                 throw new InvalidOperationException(ex.Message, ex);
             }
         }
