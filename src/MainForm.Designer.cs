@@ -69,7 +69,7 @@ namespace RTSPult
 		private System.Windows.Forms.ToolStripButton pauseFileToolStripButton;
 		private System.Windows.Forms.ToolStripButton stopFileToolStripButton;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
-		private System.Windows.Forms.CheckBox radioСheckBox;
+		private System.Windows.Forms.CheckBox radioCheckBox;
 		private System.Windows.Forms.CheckBox alarmCheckBox;
 		private System.Windows.Forms.CheckBox micCheckBox;
 		private System.Windows.Forms.CheckBox lineInCheckBox;
@@ -136,7 +136,7 @@ namespace RTSPult
 			this.dataColumn3 = new System.Data.DataColumn();
 			this.SourcesGroupBox = new System.Windows.Forms.GroupBox();
 			this.alarmCheckBox = new System.Windows.Forms.CheckBox();
-			this.radioСheckBox = new System.Windows.Forms.CheckBox();
+			this.radioCheckBox = new System.Windows.Forms.CheckBox();
 			this.statusStripMain = new System.Windows.Forms.StatusStrip();
 			this.modeToolStripStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
 			this.fileToolStripStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
@@ -410,7 +410,7 @@ namespace RTSPult
 			// SourcesGroupBox
 			// 
 			this.SourcesGroupBox.Controls.Add(this.alarmCheckBox);
-			this.SourcesGroupBox.Controls.Add(this.radioСheckBox);
+			this.SourcesGroupBox.Controls.Add(this.radioCheckBox);
 			this.SourcesGroupBox.Location = new System.Drawing.Point(105, 27);
 			this.SourcesGroupBox.Name = "SourcesGroupBox";
 			this.SourcesGroupBox.Size = new System.Drawing.Size(405, 74);
@@ -437,25 +437,25 @@ namespace RTSPult
 			this.alarmCheckBox.UseVisualStyleBackColor = true;
 			this.alarmCheckBox.CheckedChanged += new System.EventHandler(this.alarmCheckBox_CheckedChanged);
 			// 
-			// radioСheckBox
+			// radioCheckBox
 			// 
-			this.radioСheckBox.Appearance = System.Windows.Forms.Appearance.Button;
-			this.radioСheckBox.FlatAppearance.BorderSize = 0;
-			this.radioСheckBox.FlatAppearance.CheckedBackColor = System.Drawing.Color.Wheat;
-			this.radioСheckBox.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.radioСheckBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.radioСheckBox.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-			this.radioСheckBox.Image = ((System.Drawing.Image)(resources.GetObject("radioСheckBox.Image")));
-			this.radioСheckBox.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.radioСheckBox.Location = new System.Drawing.Point(11, 16);
-			this.radioСheckBox.Name = "radioСheckBox";
-			this.radioСheckBox.Size = new System.Drawing.Size(180, 48);
-			this.radioСheckBox.TabIndex = 1;
-			this.radioСheckBox.Text = " РАДИОВЕЩАНИЕ";
-			this.radioСheckBox.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-			this.radioСheckBox.UseVisualStyleBackColor = true;
-			this.radioСheckBox.CheckedChanged += new System.EventHandler(this.radioСheckBox_CheckedChanged);
-			this.radioСheckBox.Click += new System.EventHandler(this.radioСheckBox_Click);
+			this.radioCheckBox.Appearance = System.Windows.Forms.Appearance.Button;
+			this.radioCheckBox.FlatAppearance.BorderSize = 0;
+			this.radioCheckBox.FlatAppearance.CheckedBackColor = System.Drawing.Color.Wheat;
+			this.radioCheckBox.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.radioCheckBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.radioCheckBox.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+			this.radioCheckBox.Image = ((System.Drawing.Image)(resources.GetObject("radioCheckBox.Image")));
+			this.radioCheckBox.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.radioCheckBox.Location = new System.Drawing.Point(11, 16);
+			this.radioCheckBox.Name = "radioCheckBox";
+			this.radioCheckBox.Size = new System.Drawing.Size(180, 48);
+			this.radioCheckBox.TabIndex = 1;
+			this.radioCheckBox.Text = " РАДИОВЕЩАНИЕ";
+			this.radioCheckBox.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+			this.radioCheckBox.UseVisualStyleBackColor = true;
+			this.radioCheckBox.CheckedChanged += new System.EventHandler(this.radioCheckBox_CheckedChanged);
+			this.radioCheckBox.Click += new System.EventHandler(this.radioCheckBox_Click);
 			// 
 			// statusStripMain
 			// 

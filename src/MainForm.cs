@@ -244,11 +244,11 @@ namespace RTSPult
 
 					//чекбокс
 					modeCheckBox.Checked = false;
-					Color Сolor = System.Drawing.SystemColors.Control;
-					modeCheckBox.FlatAppearance.CheckedBackColor = Сolor; 
-					modeCheckBox.FlatAppearance.MouseDownBackColor = Сolor; 
-					modeCheckBox.FlatAppearance.MouseOverBackColor = Сolor; 
-					modeCheckBox.BackColor = Сolor; 
+					Color editorColor = System.Drawing.SystemColors.Control;
+					modeCheckBox.FlatAppearance.CheckedBackColor = editorColor; 
+					modeCheckBox.FlatAppearance.MouseDownBackColor = editorColor; 
+					modeCheckBox.FlatAppearance.MouseOverBackColor = editorColor; 
+					modeCheckBox.BackColor = editorColor; 
 					modeCheckBox.ForeColor = System.Drawing.SystemColors.ControlDark;
 
 					//меню
@@ -263,7 +263,7 @@ namespace RTSPult
 					Text = "Пульт РТС";
 					
 					//отключаем панели с источниками
-					radioСheckBox.Enabled = false;
+					radioCheckBox.Enabled = false;
 					alarmCheckBox.Enabled = false;
 					micCheckBox.Enabled = false;
 					lineInCheckBox.Enabled = false;
@@ -278,9 +278,9 @@ namespace RTSPult
 					
 					// сбрасываем выбор режим вещания
 					alarmCheckBox.Checked = false;
-					radioСheckBox.Checked = false;
+					radioCheckBox.Checked = false;
 					
-					radioСheckBox.Checked = false;
+					radioCheckBox.Checked = false;
 					micCheckBox.Checked = false;
 					lineInCheckBox.Checked = false;					
 					break;
@@ -295,11 +295,11 @@ namespace RTSPult
 					
 					//чекбокс
 					modeCheckBox.Checked = true;
-					Color Color = System.Drawing.Color.WhiteSmoke;
-					modeCheckBox.FlatAppearance.CheckedBackColor = Color; 
-					modeCheckBox.FlatAppearance.MouseDownBackColor = Color; 
-					modeCheckBox.FlatAppearance.MouseOverBackColor = Color; 
-					modeCheckBox.BackColor = Color; 
+					Color pultColor = System.Drawing.Color.WhiteSmoke;
+					modeCheckBox.FlatAppearance.CheckedBackColor = pultColor; 
+					modeCheckBox.FlatAppearance.MouseDownBackColor = pultColor; 
+					modeCheckBox.FlatAppearance.MouseOverBackColor = pultColor; 
+					modeCheckBox.BackColor = pultColor; 
 					modeCheckBox.ForeColor = System.Drawing.Color.OrangeRed;
 
 					//меню
@@ -315,10 +315,10 @@ namespace RTSPult
 					
 					//включаем панели с источниками
 
-					radioСheckBox.Enabled = true;
+					radioCheckBox.Enabled = true;
 					// Entering on-air mode selects broadcast by default, so the E tone is sent
 					// until alarm is chosen.
-					radioСheckBox.Checked = true;
+					radioCheckBox.Checked = true;
 
 					alarmCheckBox.Enabled = true;
 
@@ -594,7 +594,7 @@ namespace RTSPult
 		
 		//то же без параметров
 		private void UpdateDtmf() {
-				UpdateDtmf(alarmCheckBox.Checked, radioСheckBox.Checked);
+				UpdateDtmf(alarmCheckBox.Checked, radioCheckBox.Checked);
 		}
 		
 		//Остановка устройтва записи по умолчанию
@@ -1220,7 +1220,7 @@ namespace RTSPult
 
 		}
 		
-		void radioСheckBox_CheckedChanged(object sender, EventArgs e)
+		void radioCheckBox_CheckedChanged(object sender, EventArgs e)
 		{
 
 		}
@@ -1229,12 +1229,12 @@ namespace RTSPult
 		{
 			// Alarm and broadcast are kept opposite. Clicking broadcast sets alarm, and alarm's
 			// change handler writes the inverse back to broadcast.
-			radioСheckBox.Checked = !alarmCheckBox.Checked;
+			radioCheckBox.Checked = !alarmCheckBox.Checked;
 		}
 		
-		void radioСheckBox_Click(object sender, EventArgs e)
+		void radioCheckBox_Click(object sender, EventArgs e)
 		{
-			alarmCheckBox.Checked = !radioСheckBox.Checked;
+			alarmCheckBox.Checked = !radioCheckBox.Checked;
 		}
 		
 		void lineInCheckBox_CheckedChanged(object sender, EventArgs e)
