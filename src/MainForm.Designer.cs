@@ -61,8 +61,8 @@ namespace RTSPult
 		private System.Windows.Forms.ToolStripButton addFileToolStripButton;
 		private System.Windows.Forms.ToolStripButton delFileToolStripButton;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
-		private System.Windows.Forms.ToolStripButton toolStripButton4;
-		private System.Windows.Forms.ToolStripButton toolStripButton5;
+		private System.Windows.Forms.ToolStripButton upFileToolStripButton;
+		private System.Windows.Forms.ToolStripButton downFileToolStripButton;
 		private System.Windows.Forms.DataGridView fileDataGridView;
 		private System.Windows.Forms.GroupBox LineInGroupBox;
 		private System.Windows.Forms.ToolStripButton playFileToolStripButton;
@@ -175,8 +175,8 @@ namespace RTSPult
 			this.addFileToolStripButton = new System.Windows.Forms.ToolStripButton();
 			this.delFileToolStripButton = new System.Windows.Forms.ToolStripButton();
 			this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
-			this.toolStripButton4 = new System.Windows.Forms.ToolStripButton();
-			this.toolStripButton5 = new System.Windows.Forms.ToolStripButton();
+			this.upFileToolStripButton = new System.Windows.Forms.ToolStripButton();
+			this.downFileToolStripButton = new System.Windows.Forms.ToolStripButton();
 			this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
 			this.fileVolToolStripTextBox = new System.Windows.Forms.ToolStripTextBox();
 			this.fileDataGridView = new System.Windows.Forms.DataGridView();
@@ -730,8 +730,8 @@ namespace RTSPult
 									this.addFileToolStripButton,
 									this.delFileToolStripButton,
 									this.toolStripSeparator4,
-									this.toolStripButton4,
-									this.toolStripButton5,
+									this.upFileToolStripButton,
+									this.downFileToolStripButton,
 									this.toolStripSeparator6,
 									this.fileVolToolStripTextBox});
 			this.fileToolStrip.Location = new System.Drawing.Point(3, 16);
@@ -801,25 +801,25 @@ namespace RTSPult
 			this.toolStripSeparator4.Name = "toolStripSeparator4";
 			this.toolStripSeparator4.Size = new System.Drawing.Size(6, 25);
 			// 
-			// toolStripButton4
+			// upFileToolStripButton
 			// 
-			this.toolStripButton4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			this.toolStripButton4.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton4.Image")));
-			this.toolStripButton4.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.toolStripButton4.Name = "toolStripButton4";
-			this.toolStripButton4.Size = new System.Drawing.Size(23, 22);
-			this.toolStripButton4.ToolTipText = "Сдвинуть вверх";
-			this.toolStripButton4.Click += new System.EventHandler(this.toolStripButton4_Click);
+			this.upFileToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			this.upFileToolStripButton.Image = ((System.Drawing.Image)(resources.GetObject("upFileToolStripButton.Image")));
+			this.upFileToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.upFileToolStripButton.Name = "upFileToolStripButton";
+			this.upFileToolStripButton.Size = new System.Drawing.Size(23, 22);
+			this.upFileToolStripButton.ToolTipText = "Сдвинуть вверх";
+			this.upFileToolStripButton.Click += new System.EventHandler(this.upFileToolStripButton_Click);
 			// 
-			// toolStripButton5
+			// downFileToolStripButton
 			// 
-			this.toolStripButton5.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			this.toolStripButton5.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton5.Image")));
-			this.toolStripButton5.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.toolStripButton5.Name = "toolStripButton5";
-			this.toolStripButton5.Size = new System.Drawing.Size(23, 22);
-			this.toolStripButton5.ToolTipText = "Сдвинуть вниз";
-			this.toolStripButton5.Click += new System.EventHandler(this.toolStripButton5_Click);
+			this.downFileToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			this.downFileToolStripButton.Image = ((System.Drawing.Image)(resources.GetObject("downFileToolStripButton.Image")));
+			this.downFileToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.downFileToolStripButton.Name = "downFileToolStripButton";
+			this.downFileToolStripButton.Size = new System.Drawing.Size(23, 22);
+			this.downFileToolStripButton.ToolTipText = "Сдвинуть вниз";
+			this.downFileToolStripButton.Click += new System.EventHandler(this.downFileToolStripButton_Click);
 			// 
 			// toolStripSeparator6
 			// 

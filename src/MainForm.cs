@@ -1200,12 +1200,12 @@ namespace RTSPult
 			}
 		}
 		
-		void toolStripButton4_Click(object sender, EventArgs e)
+		void upFileToolStripButton_Click(object sender, EventArgs e)
 		{
 			RTSGenericUtils.MoveUpRow(fileDataGridView);
 		}
 		
-		void toolStripButton5_Click(object sender, EventArgs e)
+		void downFileToolStripButton_Click(object sender, EventArgs e)
 		{
 			RTSGenericUtils.MoveDownRow(fileDataGridView);
 		}

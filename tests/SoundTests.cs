@@ -78,10 +78,10 @@ namespace RTSPult.Tests
                 Assert.Equal(new[] { "tone.wav 0:03", "music.mp3 1:05" }, Rows(main));
 
                 Ui.Select(main, "fileDataGridView", 1);
-                Ui.Click(main, "toolStripButton4");
+                Ui.Click(main, "upFileToolStripButton");
                 Assert.Equal(new[] { "music.mp3", "tone.wav" }, Ui.Column(main, "fileDataGridView", 0));
                 Ui.Select(main, "fileDataGridView", 0);
-                Ui.Click(main, "toolStripButton5");
+                Ui.Click(main, "downFileToolStripButton");
                 Assert.Equal(new[] { "tone.wav", "music.mp3" }, Ui.Column(main, "fileDataGridView", 0));
 
                 MediaFileReader wavReader = readers[wav];
