@@ -220,7 +220,7 @@ namespace RTSPult
             this.okButton.TabIndex = 2;
             this.okButton.Text = "ОК";
             this.okButton.UseVisualStyleBackColor = true;
-            this.okButton.Click += new System.EventHandler(this.buttonRtsEditOk_Click);
+            this.okButton.Click += new System.EventHandler(this.okButton_Click);
             // 
             // cancelButton
             // 
@@ -289,7 +289,7 @@ namespace RTSPult
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "GroupEditForm";
-            this.Shown += new System.EventHandler(this.RtsEditForm_Shown);
+            this.Shown += new System.EventHandler(this.GroupEditForm_Shown);
             this.groupBoxGroupEdit.ResumeLayout(false);
             this.groupBoxGroupEdit.PerformLayout();
             this.groupBox1.ResumeLayout(false);

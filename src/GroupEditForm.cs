@@ -58,7 +58,7 @@ namespace RTSPult
             InitializeComponent();
         }
 
-        private void RtsEditForm_Shown(object sender, EventArgs e)
+        private void GroupEditForm_Shown(object sender, EventArgs e)
         {
             // The name box is filled only when editing; a new group starts with an empty name.
             if (NewValue)
@@ -171,7 +171,7 @@ namespace RTSPult
             }
         }
 
-        private void buttonRtsEditOk_Click(object sender, EventArgs e)
+        private void okButton_Click(object sender, EventArgs e)
         {
             if (ValidGroupDesc())
             {
