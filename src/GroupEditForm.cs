@@ -103,12 +103,12 @@ namespace RTSPult
             if (rtsDataGridView.SelectedRows.Count == 1)
             {
                 DataGridViewRow row = rtsDataGridView.SelectedRows[0];
-                string rowNmae = Convert.ToString(row.Cells[dgvcRtsName.Name].Value);
+                string rowName = Convert.ToString(row.Cells[dgvcRtsName.Name].Value);
                 string rowIp = Convert.ToString(row.Cells[dgvcRtsIPAddress.Name].Value);
                 string rowIp23 = Convert.ToString(row.Cells[dgvcRtsIPAddress23.Name].Value);
 
                 RtsEditForm form = new RtsEditForm();
-                form.rtsDescription = rowNmae;
+                form.rtsDescription = rowName;
                 form.rtsIpAddr = rowIp;
                 form.rtsIpAddr23 = rowIp23;
                 if (form.ShowDialog(this) == DialogResult.OK)
@@ -152,12 +152,12 @@ namespace RTSPult
             if (e.RowIndex >= 0 && e.ColumnIndex > 0)
             {
                 DataGridViewRow row = rtsDataGridView.Rows[e.RowIndex];
-                string rowNmae = Convert.ToString(row.Cells[dgvcRtsName.Name].Value);
+                string rowName = Convert.ToString(row.Cells[dgvcRtsName.Name].Value);
                 string rowIp = Convert.ToString(row.Cells[dgvcRtsIPAddress.Name].Value);
                 string rowIp23 = Convert.ToString(row.Cells[dgvcRtsIPAddress23.Name].Value);
 
                 RtsEditForm form = new RtsEditForm();
-                form.rtsDescription = rowNmae;
+                form.rtsDescription = rowName;
                 form.rtsIpAddr = rowIp;
                 form.rtsIpAddr23 = rowIp23;
                 if (form.ShowDialog(this) == DialogResult.OK)
