@@ -368,7 +368,7 @@ namespace RTSPult
 			try
 			{
 				//calculate sequence number
-				rtpPacket.SequenceNumber = Convert.ToUInt16(SequenceNumber);
+				rtpPacket.SequenceNumber = SequenceNumber;
 				SequenceNumber++;
 			}
 			catch (Exception)
@@ -398,7 +398,7 @@ namespace RTSPult
 			try
 			{
 				//calculate sequence number
-				rtpPacket.SequenceNumber = Convert.ToUInt16(SequenceNumber23);
+				rtpPacket.SequenceNumber = SequenceNumber23;
 				SequenceNumber23++;
 			}
 			catch (Exception)
@@ -474,10 +474,6 @@ namespace RTSPult
 		//Инициализация устройства записи по номеру
 		private void InitDefaultWaveInDevice(INetworkChatCodec selectedCodec, int deviceNumber) {
 			if (defaultWaveIn == null) {
-				var devices = Enumerable.Range(-1, WaveIn.DeviceCount + 1)
-					.Select((n) => WaveIn.GetCapabilities(n))
-					.ToArray();
-				
 				//назначаем информацию о записывающем устройстве Микрофон
 				defaultWaveIn = new WaveInEvent
 				{
@@ -599,7 +595,7 @@ namespace RTSPult
 		
 		//Остановка устройтва записи по умолчанию
 		private void StopDefaultWaveInDevice() {
-			defaultWaveIn.DataAvailable -= new EventHandler<WaveInEventArgs>(defaultWaveIn_DataAvailable);
+			defaultWaveIn.DataAvailable -= defaultWaveIn_DataAvailable;
 			defaultWaveIn.StopRecording();
 			defaultWaveIn.Dispose();
 			defaultWaveIn = null;

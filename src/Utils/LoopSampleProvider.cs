@@ -89,7 +89,7 @@ namespace RTSPult.Utils
             get
             {
                 // For example, 352800 bytes at 176400 bytes/s is 2 s.
-                return TimeSpan.FromSeconds((double)BufferLength / (double)WaveFormat.AverageBytesPerSecond);
+                return TimeSpan.FromSeconds((double)BufferLength / WaveFormat.AverageBytesPerSecond);
             }
         }
 
