@@ -21,7 +21,7 @@ namespace RTSPult.Utils
                 mfr = new MediaFoundationReader(mediaFile);
                 // A converter is added only if channels, rate, encoding or bit depth differ, so a
                 // file already in 44100/16/mono PCM is read directly.
-                if ((mfr.WaveFormat.Channels != 1) || (mfr.WaveFormat.SampleRate != 44100) || (mfr.WaveFormat.Encoding != WaveFormatEncoding.Pcm) || (mfr.WaveFormat.BitsPerSample != 16))
+                if ((mfr.WaveFormat.Channels != waveFormat.Channels) || (mfr.WaveFormat.SampleRate != waveFormat.SampleRate) || (mfr.WaveFormat.Encoding != waveFormat.Encoding) || (mfr.WaveFormat.BitsPerSample != waveFormat.BitsPerSample))
                 {
                     wcp = new WaveFormatConversionProvider(waveFormat, mfr);
                 }
