@@ -347,8 +347,8 @@ namespace RTSPult
 		/// Рассчитывает значение громкости для медиа-файлов.
 		/// </summary>
 		private float GetCurrentFileVolume() {
-			float volQuo = 0.5f;
-			float vol = 50;
+			float defaultVolume = 0.5f;
+			float vol;
 			
 			// The box allows two characters, so values run 0..99 and map to a gain of 0..0.99.
 			// Non-numeric text falls back to 0.5.
@@ -356,7 +356,7 @@ namespace RTSPult
 				return vol / 100;
 				//В случае не распознавания числа возвращается значение по умолчанию
 			} else {
-				return volQuo;
+				return defaultVolume;
 			}			
 		}
 		
@@ -789,9 +789,9 @@ namespace RTSPult
 				while(frame != null) {
 				    byte[] temp = new byte[frame.FrameLength + 4];
 				    Array.Copy(frame.RawData, 0, temp, 4, frame.FrameLength);
-				    RTPPacket rrr = ToRTPPacket(temp);
+				    RTPPacket rtpPacket = ToRTPPacket(temp);
 					foreach (IPEndPoint rtpEP in rtpEndpoints) {
-				    	udpSender.Send(rrr.ToBytes(), rrr.ByteLength(), rtpEP);			    		
+				    	udpSender.Send(rtpPacket.ToBytes(), rtpPacket.ByteLength(), rtpEP);			    		
 					}
 					frame = Mp3Frame.LoadFromStream(mp3Stream);
 				}
@@ -802,9 +802,9 @@ namespace RTSPult
 				while(frame != null) {
 				    byte[] temp = new byte[frame.FrameLength + 4];
 				    Array.Copy(frame.RawData, 0, temp, 4, frame.FrameLength);
-				    RTPPacket rrr = ToRTPPacket23(temp);
+				    RTPPacket rtpPacket = ToRTPPacket23(temp);
 					foreach (IPEndPoint rtpEP in rtpEndpoints23) {
-				    	udpSender.Send(rrr.ToBytes(), rrr.ByteLength(), rtpEP);			    		
+				    	udpSender.Send(rtpPacket.ToBytes(), rtpPacket.ByteLength(), rtpEP);			    		
 					}
 					frame = Mp3Frame.LoadFromStream(mp3Stream23);
 				}
