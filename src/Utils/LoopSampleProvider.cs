@@ -26,17 +26,17 @@ namespace RTSPult.Utils
 
             // AverageBytesPerSecond is used as a sample count. For 44.1 kHz mono float that is
             // 176400 samples, about four seconds per chunk.
-            var bytesR = waveFormat.AverageBytesPerSecond;
+            var chunkLength = waveFormat.AverageBytesPerSecond;
 
             int cnt = 0;
             while (true)
             {
-                buffer = new float[bytesR];
-                cnt = sourceSample.Read(buffer, 0, bytesR);
+                buffer = new float[chunkLength];
+                cnt = sourceSample.Read(buffer, 0, chunkLength);
 
                 // A short read marks the end of the source. The last partial chunk is trimmed so
                 // no zero padding enters the loop.
-                if (cnt < bytesR)
+                if (cnt < chunkLength)
                 {
                     if (cnt > 0)
                     {
