@@ -1387,7 +1387,7 @@ namespace RTSPult
 					// Receive blocks until data arrives. Closing udpListener in Disconnect makes
 					// it throw SocketException, and that exception is what ends this loop; data
 					// taken just before is not decoded once Disconnect has run.
-					byte[] b = udpListener.Receive(ref endpoint);
+					byte[] received = udpListener.Receive(ref endpoint);
 					byte[] outputBuffer;
 					lock (connectionLock)
 					{
@@ -1395,26 +1395,26 @@ namespace RTSPult
 						{
 							break;
 						}
-						outputBuffer = lstate.Codec.Decode(b, 0, b.Length);
+						outputBuffer = lstate.Codec.Decode(received, 0, received.Length);
 					}
 					
-					byte[] l = new byte[outputBuffer.Length]; 
+					byte[] programme1 = new byte[outputBuffer.Length]; 
 
 			    	// Copies the right channel (programme 1) into both sides of each stereo frame,
 			    	// so the meter below measures programme 1 alone.
 			    	for (int i=0; i< outputBuffer.Length; i += 4) {
-						l[i] = outputBuffer[i + 2]; 
-						l[i+1] = outputBuffer[i + 3]; 
-						l[i+2] = outputBuffer[i + 2]; 
-						l[i+3] = outputBuffer[i + 3]; 
+						programme1[i] = outputBuffer[i + 2]; 
+						programme1[i+1] = outputBuffer[i + 3]; 
+						programme1[i+2] = outputBuffer[i + 2]; 
+						programme1[i+3] = outputBuffer[i + 3]; 
 					}
 			    	
 					float MaxVol = 0;
 					short sample = 0;
                     //Поиск максимума в массиве сэмплов
-		            for(int index = 0; index < l.Length; index += 2)
+		            for(int index = 0; index < programme1.Length; index += 2)
 		            {
-			     		sample = BitConverter.ToInt16(l, index);
+			     		sample = BitConverter.ToInt16(programme1, index);
 			            if (sample > MaxVol)
 			                MaxVol = sample;
 			        }
@@ -1424,10 +1424,10 @@ namespace RTSPult
 
 		    		// A fresh zeroed array, so the playback device always receives silence of the
 		    		// same length. The local loop-back is never heard.
-		    		byte[] recordABuffer = new byte[outputBuffer.Length];
+		    		byte[] silence = new byte[outputBuffer.Length];
 
 		    		//в буфер waveProvider записывается тишина
-			        waveProvider.AddSamples(recordABuffer, 0, recordABuffer.Length);
+			        waveProvider.AddSamples(silence, 0, silence.Length);
 			        
 				}
 			}
